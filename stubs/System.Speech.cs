@@ -1,7 +1,5 @@
 // Stands in for the Windows speech engine behind System.Speech.Synthesis, whose package throws
 // PlatformNotSupportedException off Windows: four fixed voices, speaking "<voice>: <text>" to standard output.
-using System.Collections.ObjectModel;
-
 namespace System.Speech.Synthesis
 {
     public enum VoiceGender
@@ -38,9 +36,9 @@ namespace System.Speech.Synthesis
 
         private string selectedVoice;
 
-        public ReadOnlyCollection<InstalledVoice> GetInstalledVoices()
+        public InstalledVoice[] GetInstalledVoices()
         {
-            return Array.AsReadOnly(voices);
+            return voices;
         }
 
         public void SelectVoice(string name)
