@@ -30,6 +30,10 @@ unsafe class Example
         while ((line = Console.ReadLine()) != null)
         {
             int colon = line.IndexOf(':');
+            if (colon < 0)
+            {
+                continue;
+            }
             string who = line.Substring(0, colon);
             sbyte* text = cString(line.Substring(colon + 1).Trim());
             if (who == "male" || who == "female")
