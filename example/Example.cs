@@ -34,6 +34,7 @@ unsafe class Example
             {
                 continue;
             }
+
             string who = line.Substring(0, colon);
             sbyte* text = cString(line.Substring(colon + 1).Trim());
             if (who == "male" || who == "female")
